@@ -48,7 +48,7 @@ namespace GoogleTranslator
             // before LocalizeForm so it can reach this form's controls, and langDict is read once
             // the language list is loaded.
             Settings.LoadSettings();
-            loc.InitializeLocalization(Settings.language);
+            loc.InitializeLocalization((string)Settings.language);
             loc.MainForm = this;
             loc.LoadLanguagesList();
             loc.LocalizeForm();
@@ -440,6 +440,7 @@ namespace GoogleTranslator
         {
             SettingsForm sett = new SettingsForm();
             sett.MainForm = this;
+            loc.SettingsForm = sett;
             loc.LocalizeForm();
             sett.Show();
         }
