@@ -283,16 +283,13 @@ namespace GoogleTranslator
             // The target list has zh-TW and zh-CN while the source side uses zh. Chinese is mapped
             // between the two forms when it changes sides.
             if (from == "zh-TW" || from == "zh-CN")
-                cbFromLanguage.SelectedItem = loc.ini["Languages"]["zh"];
+                from = "zh";
 
             if (to == "zh")
-                cbToLanguage.SelectedItem = loc.ini["Languages"]["zh-TW"];
+                to = "zh-TW";
 
-            if (from != "zh-TW" || from != "zh-CN" || to != "zh")
-            {
-                cbFromLanguage.SelectedItem = loc.ini["Languages"][from];
-                cbToLanguage.SelectedItem = loc.ini["Languages"][to];
-            }
+            cbFromLanguage.SelectedItem = loc.ini["Languages"][from];
+            cbToLanguage.SelectedItem = loc.ini["Languages"][to];
         }
 
         /// <summary>
@@ -302,7 +299,7 @@ namespace GoogleTranslator
         {
             ctxmnCut.Enabled = txtTranslate.SelectedText == "" ? false : true;
             ctxmnCopy.Enabled = txtTranslate.SelectedText == "" ? false : true;
-            ctxmnPaste.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text) ? true : false;
+            ctxmnPaste.Enabled = Clipboard.ContainsText();
         }
 
         /// <summary>
@@ -313,7 +310,7 @@ namespace GoogleTranslator
             ctxmnCutTranslated.Enabled = txtTranslated.SelectedText == "" ? false : true;
             ctxmnCopyTranslated.Enabled = txtTranslated.SelectedText == "" ? false : true;
             ctxmnCopyAllTranslated.Enabled = txtTranslated.TextLength > 0 ? true : false;
-            ctxmnPasteTranslated.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text) ? true : false;
+            ctxmnPasteTranslated.Enabled = Clipboard.ContainsText();
             ctxmnSaveToFile.Enabled = txtTranslated.TextLength > 0 ? true : false;
         }
 
