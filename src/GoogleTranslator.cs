@@ -331,8 +331,8 @@ namespace GoogleTranslator
             if (txtTranslate.SelectedText != "")
             {
                 Clipboard.SetDataObject(txtTranslate.SelectedText);
-                int start = txtTranslate.Text.IndexOf(txtTranslate.SelectedText);
-                txtTranslate.Text = txtTranslate.Text.Replace(txtTranslate.SelectedText, "");
+                int start = txtTranslate.SelectionStart;
+                txtTranslate.Text = txtTranslate.Text.Remove(start, txtTranslate.SelectionLength);
                 // Assigning Text resets the caret, so it is moved back to where the removed text
                 // began.
                 txtTranslate.SelectionStart = start;
@@ -360,8 +360,8 @@ namespace GoogleTranslator
                 string text = (string)obj.GetData(DataFormats.Text);
                 if (txtTranslate.SelectedText != "")
                 {
-                    int start = txtTranslate.Text.IndexOf(txtTranslate.SelectedText);
-                    txtTranslate.Text = txtTranslate.Text.Replace(txtTranslate.SelectedText, text);
+                    int start = txtTranslate.SelectionStart;
+                    txtTranslate.Text = txtTranslate.Text.Remove(start, txtTranslate.SelectionLength).Insert(start, text);
                     txtTranslate.SelectionStart = start;
                     txtTranslate.ScrollToCaret();
                 }
@@ -380,8 +380,8 @@ namespace GoogleTranslator
             if (txtTranslated.SelectedText != "")
             {
                 Clipboard.SetDataObject(txtTranslated.SelectedText);
-                int start = txtTranslated.Text.IndexOf(txtTranslated.SelectedText);
-                txtTranslated.Text = txtTranslated.Text.Replace(txtTranslated.SelectedText, "");
+                int start = txtTranslated.SelectionStart;
+                txtTranslated.Text = txtTranslated.Text.Remove(start, txtTranslated.SelectionLength);
                 txtTranslated.SelectionStart = start;
                 txtTranslated.ScrollToCaret();
             }
@@ -399,8 +399,8 @@ namespace GoogleTranslator
                 string text = (string)obj.GetData(DataFormats.Text);
                 if (txtTranslated.SelectedText != "")
                 {
-                    int start = txtTranslated.Text.IndexOf(txtTranslated.SelectedText);
-                    txtTranslated.Text = txtTranslated.Text.Replace(txtTranslated.SelectedText, text);
+                    int start = txtTranslated.SelectionStart;
+                    txtTranslated.Text = txtTranslated.Text.Remove(start, txtTranslated.SelectionLength).Insert(start, text);
                     txtTranslated.SelectionStart = start;
                     txtTranslated.ScrollToCaret();
                 }

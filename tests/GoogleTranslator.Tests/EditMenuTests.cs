@@ -69,15 +69,15 @@ namespace GoogleTranslator.Tests
         public void CutThenPasteMovesTheSelection()
         {
             GoogleTranslator form = StartTests.NewMainForm();
-            form.txtTranslate.Text = "good dog";
-            form.txtTranslate.Select(5, 3);
+            form.txtTranslate.Text = "dog good dog";
+            form.txtTranslate.Select(9, 3);
             form.ctxmnCut.PerformClick();
-            Assert.Equal("good ", form.txtTranslate.Text);
+            Assert.Equal("dog good ", form.txtTranslate.Text);
             Assert.Equal("dog", Clipboard.GetText());
 
             form.txtTranslate.Select(0, 0);
             form.ctxmnPaste.PerformClick();
-            Assert.Equal("doggood ", form.txtTranslate.Text);
+            Assert.Equal("dogdog good ", form.txtTranslate.Text);
         }
 
         [Fact]
