@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Drawing;
+using System.Net;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -129,9 +130,9 @@ namespace GoogleTranslator
 
             string url = "http://www.google.com/translate_a/t?client=t&sl=" + fromLang + "&tl=" + toLang;
             string text = txtTranslate.Text;
-            // Input line breaks are sent as bare "\n". The service returns them as " \n ", which
-            // is turned back into "\r\n" below.
-            text = "&text=" + text.Replace("\r\n", "\n");
+            // Input line breaks are sent as bare "\n" and the text is form-encoded. The service
+            // returns them as " \n ", which is turned back into "\r\n" below.
+            text = "&text=" + WebUtility.UrlEncode(text.Replace("\r\n", "\n"));
 
             HTTP request = new HTTP();
             string response = request.Request(url, text);

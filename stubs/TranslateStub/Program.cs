@@ -98,20 +98,18 @@ namespace TranslateStub
                     return;
                 }
 
-                // The request line is "POST http://host/translate_a/t?client=t&sl=..&tl=.. HTTP/1.1".
+                // The request line is "POST http://host/translate_a/t?client=t&sl=..&tl=.. HTTP/1.1",
+                // and the body "&text=<text>" is form data, read as the query is.
                 string target = lines[0].Split(' ')[1];
                 Dictionary<string, string> query = new Dictionary<string, string>();
-                foreach (string pair in target.Substring(target.IndexOf('?') + 1).Split('&'))
+                foreach (string pair in (target.Substring(target.IndexOf('?') + 1) + "&" + Encoding.UTF8.GetString(body)).Split('&'))
                 {
                     int equals = pair.IndexOf('=');
                     if (equals > 0)
-                        query[pair.Substring(0, equals)] = Uri.UnescapeDataString(pair.Substring(equals + 1));
+                        query[pair.Substring(0, equals)] = WebUtility.UrlDecode(pair.Substring(equals + 1));
                 }
-                // The body is "&text=<text>", not URL-encoded.
-                string text = Encoding.UTF8.GetString(body);
-                text = text.Substring(text.IndexOf("text=") + 5);
 
-                byte[] answer = Encoding.UTF8.GetBytes(Answer(query["sl"], query["tl"], text));
+                byte[] answer = Encoding.UTF8.GetBytes(Answer(query["sl"], query["tl"], query["text"]));
                 Write(stream, "HTTP/1.1 200 OK\r\nContent-Type: text/javascript; charset=UTF-8\r\nContent-Length: "
                     + answer.Length + "\r\nConnection: close\r\n\r\n");
                 stream.Write(answer, 0, answer.Length);

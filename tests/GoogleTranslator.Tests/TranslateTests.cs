@@ -63,6 +63,8 @@ namespace GoogleTranslator.Tests
                 form.txtTranslate.Text = "";
                 form.mnTranslate.PerformClick();
                 Assert.Equal("בלכ לודג\r\nבוט", form.txtTranslated.Text);
+
+                Assert.Equal("gut & groß + 100%", Translate(form, "English", "German", "good & big + 100%"));
             }
             finally
             {
