@@ -51,21 +51,24 @@ namespace GoogleTranslator
                 myWriter.Flush();
                 myWriter.Close();
 
-                var myResponse = (HttpWebResponse)myRequest.GetResponse();
-                if (!myRequest.HaveResponse)
+                // The response, and with it its stream and connection, is closed on every path.
+                using (var myResponse = (HttpWebResponse)myRequest.GetResponse())
                 {
-                    return null;
+                    if (!myRequest.HaveResponse)
+                    {
+                        return null;
+                    }
+
+                    var Receive = myResponse.GetResponseStream();
+                    var sr = new StreamReader(Receive, Encoding.GetEncoding("UTF-8"));
+
+                    var Output = sr.ReadToEnd();
+                    myResponse.Close();
+                    Receive.Flush();
+                    Receive.Close();
+                    sr.Close();
+                    return Output;
                 }
-
-                var Receive = myResponse.GetResponseStream();
-                var sr = new StreamReader(Receive, Encoding.GetEncoding("UTF-8"));
-
-                var Output = sr.ReadToEnd();
-                myResponse.Close();
-                Receive.Flush();
-                Receive.Close();
-                sr.Close();
-                return Output;
 			}
 			catch (Exception exc)
 			{

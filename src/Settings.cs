@@ -32,6 +32,7 @@ namespace GoogleTranslator
 				proxyPort = rk.GetValue("ProxyPort");
 				proxyLogin = rk.GetValue("ProxyLogin");
 				proxyPass = rk.GetValue("ProxyPass");
+				rk.Close();
 
 				// The style is stored as text; anything unrecognised, including a combined style
 				// like "Bold, Italic", becomes Regular.
@@ -59,25 +60,36 @@ namespace GoogleTranslator
 			{
 				RegistryKey rk = Registry.CurrentUser;
 				rk = rk.OpenSubKey("Software", true);
-				// A null setting makes SetValue throw, and the empty catch then silently skips
-				// every later value.
+				// A null setting, such as the font before one is chosen, is left out, and the keys
+				// are closed even when a value can't be written.
 				RegistryKey subrk = rk.CreateSubKey(@"RenraLor\GoogleTranslator");
-				subrk.SetValue("LangPair", keySet);
-				subrk.SetValue("FontName", fontName);
-				subrk.SetValue("FontSize", fontSize);
-				subrk.SetValue("FontStyle", fontStyle);
-				subrk.SetValue("Language", language);
-				subrk.SetValue("UseProxy", useProxy);
-				subrk.SetValue("ProxyHost", proxyHost);
-				subrk.SetValue("ProxyPort", proxyPort);
-				subrk.SetValue("ProxyLogin", proxyLogin);
-				subrk.SetValue("ProxyPass", proxyPass);
-				rk.Close();
-				subrk.Close();
+				try
+				{
+					SetValue(subrk, "LangPair", keySet);
+					SetValue(subrk, "FontName", fontName);
+					SetValue(subrk, "FontSize", fontSize);
+					SetValue(subrk, "FontStyle", fontStyle);
+					SetValue(subrk, "Language", language);
+					SetValue(subrk, "UseProxy", useProxy);
+					SetValue(subrk, "ProxyHost", proxyHost);
+					SetValue(subrk, "ProxyPort", proxyPort);
+					SetValue(subrk, "ProxyLogin", proxyLogin);
+					SetValue(subrk, "ProxyPass", proxyPass);
+				}
+				finally
+				{
+					rk.Close();
+					subrk.Close();
+				}
 			}
 			catch
 			{
 			}
+		}
+		private static void SetValue(RegistryKey key, string name, object value)
+		{
+			if (value != null)
+				key.SetValue(name, value);
 		}
 	}
 }
