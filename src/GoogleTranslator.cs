@@ -109,10 +109,10 @@ namespace GoogleTranslator
 
             // Index 0 of the source list means automatic detection and is sent as an empty sl
             // parameter.
-            byte fromLN = (byte)cbFromLanguage.SelectedIndex;
+            int fromLN = cbFromLanguage.SelectedIndex;
             // The +1 lines the target list up with the "Languages" keys, whose first key matches
             // the source list's detection entry. Target index 0 reads tk[1].
-            byte toLN = (byte)(cbToLanguage.SelectedIndex + 1);
+            int toLN = cbToLanguage.SelectedIndex + 1;
  
             string[] tk = loc.ini.GetKeys("Languages");
             langDict = loc.ini.GetDict("Languages");
@@ -298,8 +298,8 @@ namespace GoogleTranslator
         /// </summary>
         private void contextMenu1_Popup(object sender, System.EventArgs e)
         {
-            ctxmnCut.Enabled = txtTranslate.SelectedText == "" ? false : true;
-            ctxmnCopy.Enabled = txtTranslate.SelectedText == "" ? false : true;
+            ctxmnCut.Enabled = txtTranslate.SelectedText != "";
+            ctxmnCopy.Enabled = txtTranslate.SelectedText != "";
             ctxmnPaste.Enabled = Clipboard.ContainsText();
         }
 
@@ -308,11 +308,11 @@ namespace GoogleTranslator
         /// </summary>
         private void contextMenu2_Popup(object sender, System.EventArgs e)
         {
-            ctxmnCutTranslated.Enabled = txtTranslated.SelectedText == "" ? false : true;
-            ctxmnCopyTranslated.Enabled = txtTranslated.SelectedText == "" ? false : true;
-            ctxmnCopyAllTranslated.Enabled = txtTranslated.TextLength > 0 ? true : false;
+            ctxmnCutTranslated.Enabled = txtTranslated.SelectedText != "";
+            ctxmnCopyTranslated.Enabled = txtTranslated.SelectedText != "";
+            ctxmnCopyAllTranslated.Enabled = txtTranslated.TextLength > 0;
             ctxmnPasteTranslated.Enabled = Clipboard.ContainsText();
-            ctxmnSaveToFile.Enabled = txtTranslated.TextLength > 0 ? true : false;
+            ctxmnSaveToFile.Enabled = txtTranslated.TextLength > 0;
         }
 
         private void ctxmnCopyTranslated_Click(object sender, System.EventArgs e)
@@ -449,8 +449,7 @@ namespace GoogleTranslator
         /// </summary>
         private void updateKeySet()
         {
-            int fromLang = cbFromLanguage.SelectedIndex;
-            Settings.keySet = fromLang.ToString() + ":" + cbToLanguage.SelectedIndex.ToString();
+            Settings.keySet = cbFromLanguage.SelectedIndex.ToString() + ":" + cbToLanguage.SelectedIndex.ToString();
         }
 
         private void cbFromLanguage_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -16,7 +16,7 @@ namespace GoogleTranslator
 		{
 			try
 			{
-                var PostData = Encoding.UTF8.GetBytes(Parameters.ToString());
+                var PostData = Encoding.UTF8.GetBytes(Parameters);
 
                 var myRequest = (HttpWebRequest)WebRequest.Create(URI);
                 myRequest.Method = "POST";
@@ -36,8 +36,8 @@ namespace GoogleTranslator
                     // be null.
                     if (!string.IsNullOrEmpty((string)Settings.proxyLogin))
                     {
-                        proxy.Credentials = new NetworkCredential((
-                            string)Settings.proxyLogin,
+                        proxy.Credentials = new NetworkCredential(
+                            (string)Settings.proxyLogin,
                             (string)Settings.proxyPass
                             );
                     }

@@ -94,7 +94,7 @@ namespace GoogleTranslator
             // third source and the eighth target entry. With nothing saved, both start at the
             // first entry.
             string[] sets = (Settings.keySet == null)
-                ? ("0:0").Split(':')
+                ? "0:0".Split(':')
                 : Settings.keySet.ToString().Split(':');
 
             MainForm.cbFromLanguage.SelectedIndex = Convert.ToInt32(sets[0]);

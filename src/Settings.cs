@@ -17,10 +17,9 @@ namespace GoogleTranslator
 		{
 			try
 			{
-				RegistryKey rk = Registry.CurrentUser;
 				// If the key is missing, OpenSubKey returns null and the next GetValue throws, so
 				// the catch supplies the defaults.
-				rk = rk.OpenSubKey(@"Software\RenraLor\GoogleTranslator");
+				RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\RenraLor\GoogleTranslator");
 				keySet = rk.GetValue("LangPair");
 				fontName = rk.GetValue("FontName");
 				fontSize = rk.GetValue("FontSize");
@@ -58,8 +57,7 @@ namespace GoogleTranslator
 		{
 			try
 			{
-				RegistryKey rk = Registry.CurrentUser;
-				rk = rk.OpenSubKey("Software", true);
+				RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software", true);
 				// A null setting, such as the font before one is chosen, is left out, and the keys
 				// are closed even when a value can't be written.
 				RegistryKey subrk = rk.CreateSubKey(@"RenraLor\GoogleTranslator");
