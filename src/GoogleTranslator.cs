@@ -109,15 +109,15 @@ namespace GoogleTranslator
 
             // Index 0 of the source list means automatic detection and is sent as an empty sl
             // parameter.
-            int fromLN = cbFromLanguage.SelectedIndex;
+            int fromIndex = cbFromLanguage.SelectedIndex;
             // The +1 lines the target list up with the "Languages" keys, whose first key matches
-            // the source list's detection entry. Target index 0 reads tk[1].
-            int toLN = cbToLanguage.SelectedIndex + 1;
+            // the source list's detection entry. Target index 0 reads langCodes[1].
+            int toIndex = cbToLanguage.SelectedIndex + 1;
  
-            string[] tk = loc.ini.GetKeys("Languages");
+            string[] langCodes = loc.ini.GetKeys("Languages");
             langDict = loc.ini.GetDict("Languages");
             // Arabic and Hebrew results are reversed line by line before display.
-            bool isReverse = (tk[toLN] == "ar" || tk[toLN] == "iw");
+            bool isReverse = (langCodes[toIndex] == "ar" || langCodes[toIndex] == "iw");
 
             // Nothing is sent for empty input, and the output box keeps its previous text.
             if (txtTranslate.Text.Length == 0)
@@ -125,7 +125,7 @@ namespace GoogleTranslator
 
             Cursor.Current = Cursors.WaitCursor;
 
-            fromLang = (fromLN == 0) ? "" : langDict[cbFromLanguage.SelectedItem.ToString()];
+            fromLang = (fromIndex == 0) ? "" : langDict[cbFromLanguage.SelectedItem.ToString()];
             toLang = langDict[cbToLanguage.SelectedItem.ToString()];
 
             string url = "http://www.google.com/translate_a/t?client=t&sl=" + fromLang + "&tl=" + toLang;
@@ -154,12 +154,12 @@ namespace GoogleTranslator
 
             // This is the plain-translation form: a quoted string, or an auto-detect reply with no
             // nested "[[" dictionary block.
-            if (response.StartsWith("\"") || ((fromLN == 0) && !response.Contains("[[")))
+            if (response.StartsWith("\"") || ((fromIndex == 0) && !response.Contains("[[")))
             {
                 // Strips the first and last character of the response.
                 translatedText = response.Remove(response.Length - 1, 1).Remove(0, 1);
 
-                if (fromLN == 0)
+                if (fromIndex == 0)
                 {
                     // With auto-detect, the last comma-separated field is the detected language
                     // code. Its text with quotes removed becomes the lookup key, and its ",\"code"
@@ -170,7 +170,7 @@ namespace GoogleTranslator
                     from = from.Replace("\"", "");
                     translatedText = translatedText.Replace(",\"" + from, "");
 
-                    string from2 = "";
+                    string sourceLanguageLine = "";
 
                     // Any failure while trimming or looking up the labels leaves out the
                     // source-language line, and the translation is still shown.
@@ -183,13 +183,13 @@ namespace GoogleTranslator
                         // becomes null and the label shows nothing after it.
                         loc.ini["Languages"].TryGetValue(from, out from);
 
-                        from2 = "\r\n" + loc.ini["Dictionary"]["sourceLanguage"] + ' ' + from;
+                        sourceLanguageLine = "\r\n" + loc.ini["Dictionary"]["sourceLanguage"] + ' ' + from;
                     } catch
                     {
-                        from2 = "";
+                        sourceLanguageLine = "";
                     }
 
-                    translatedText = (isReverse) ? Reverse(translatedText) + from2 : translatedText + from2;
+                    translatedText = (isReverse) ? Reverse(translatedText) + sourceLanguageLine : translatedText + sourceLanguageLine;
                 } else
                     if (isReverse) translatedText = Reverse(translatedText);
             }
@@ -204,7 +204,7 @@ namespace GoogleTranslator
 
                 translatedText += loc.ini["Dictionary"]["translation"] + "  " + splt[0];
 
-                if (fromLN == 0)
+                if (fromIndex == 0)
                 {
                     splt[1] = splt[1].Replace("\"", "");
                     splt[1] = splt[1].Replace("]", "");
@@ -220,29 +220,29 @@ namespace GoogleTranslator
 
                 // Scanning starts at 1 so the outer '[' is skipped. Each pass takes one "[...]"
                 // group and continues from its closing bracket.
-                int a = 1;
+                int endIndex = 1;
                 string dict = null;
                 while (true)
                 {
                     // The loop ends when no '[' is left after the last closing bracket.
-                    int startIndex = response.IndexOf("[", a);
+                    int startIndex = response.IndexOf("[", endIndex);
                     if (startIndex == -1) break;
-                    a = response.IndexOf("]", startIndex);
-                    string splt2 = response.Substring(startIndex, a - startIndex);
-                    splt2 = splt2.Replace("[", "");
-                    splt2 = splt2.Replace("]", "");
-                    splt2 = splt2.Replace("\"", "");
-                    string[] splt3 = splt2.Split(',');
+                    endIndex = response.IndexOf("]", startIndex);
+                    string group = response.Substring(startIndex, endIndex - startIndex);
+                    group = group.Replace("[", "");
+                    group = group.Replace("]", "");
+                    group = group.Replace("\"", "");
+                    string[] fields = group.Split(',');
                     // The first field of a group is a word class, shown through the "Dictionary"
                     // section. The remaining fields are joined with ", " and end with ".", e.g.
                     // ["noun","a","b"] gives "<label>:\r\na, b.".
-                    if (splt3[0] != "")
+                    if (fields[0] != "")
                     {
-                        loc.ini["Dictionary"].TryGetValue(splt3[0], out splt3[0]);
-                        dict += splt3[0] + ":\r\n";
+                        loc.ini["Dictionary"].TryGetValue(fields[0], out fields[0]);
+                        dict += fields[0] + ":\r\n";
                     }
-                    for (int i = 1; i < splt3.Length; i++)
-                        dict += ((isReverse) ? Reverse(splt3[i]) : splt3[i]) + ((i == splt3.Length - 1) ? "." : ", ");
+                    for (int i = 1; i < fields.Length; i++)
+                        dict += ((isReverse) ? Reverse(fields[i]) : fields[i]) + ((i == fields.Length - 1) ? "." : ", ");
                     dict += "\r\n\r\n";
                 }
 
